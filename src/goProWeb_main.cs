@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class GoProWeb_main : MonoBehaviour {
+
+	/// <summary>
+	/// Opens the store page, then quits the app.
+	/// </summary>
+	void OnMouseDown(){
+		
+		Application.OpenURL("https://play.google.com/store/apps/details?id=com.TaldaRex.PhonicsPro");
+
+		Application.Quit();
+	}
+}
