@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class AniCtrl_c : MonoBehaviour {
+
+	public void BalloonCtrl()
+	{
+		animation.Play();
+		audio.Play();
+	}
+}
