@@ -130,7 +130,7 @@ namespace UnityEngine {
 		public static void Step (float deltaTime) {
 			time += deltaTime;
 			List<MonoBehaviour> scripts = new List<MonoBehaviour>();
-			foreach (GameObject o in objects.ToArray())
+			foreach (GameObject o in objects)
 				scripts.AddRange(o.Scripts());
 			foreach (MonoBehaviour s in scripts)
 				if (!s.started) {
