@@ -135,8 +135,9 @@ public static class Game {
 	static void Frames (int count) {
 		for (int i = 0; i < count; i++)
 			Engine.Step(FrameTime);
-		if (Camera() != camera)
-			Debug.Log(camera = Camera());
+		string now = Camera();
+		if (now != camera)
+			Debug.Log(camera = now);
 	}
 
 	static string Camera () {
