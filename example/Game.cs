@@ -52,7 +52,7 @@ public static class Game {
 		}
 
 		balloon_touch balloon = Add("Balloon", typeof(Animation), typeof(balloon_touch)).GetComponent<balloon_touch>();
-		balloon.animation.clip = new AnimationClip { name = "balloon" };
+		balloon.animation.clip = new AnimationClip { name = "balloon", length = 1 };
 		balloon.fire = fire;
 		balloon.fireworks_vector3 = new Vector3(1, 4, 0);
 		balloon.Scene_no = 5;
@@ -64,7 +64,7 @@ public static class Game {
 
 		foreach (char letter in "abcdefghiJklmnopqrstuvwxyz") {
 			GameObject ani = Sound(Add("Ani_" + letter, typeof(Animation), Script("AniCtrl_" + letter)), letter.ToString());
-			ani.animation.clip = new AnimationClip { name = letter.ToString() };
+			ani.animation.clip = new AnimationClip { name = letter.ToString(), length = 1 };
 			Type effect = Script("effect_" + letter);
 			effect.GetField("Ani").SetValue(Add(letter.ToString(), effect).GetComponent<MonoBehaviour>(), ani);
 		}
@@ -83,7 +83,7 @@ public static class Game {
 		record.ui_record = objects["Record"];
 
 		GameObject popup = Add("Popup", typeof(Animation), typeof(GetPro_pupup_Ani_Stop));
-		popup.animation.clip = new AnimationClip { name = "popup" };
+		popup.animation.clip = new AnimationClip { name = "popup", length = 0.5f };
 		Add("Yes", typeof(goPro_Yes)).GetComponent<goPro_Yes>().goPro_popup = popup;
 		Add("No", typeof(goPro_No)).GetComponent<goPro_No>().goPro_popup = popup;
 		Add("Close", typeof(DEACTIVE)).GetComponent<DEACTIVE>().info = popup;

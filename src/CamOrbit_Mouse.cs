@@ -112,6 +112,11 @@ public class CamOrbit_Mouse : MonoBehaviour
 					transform.rotation = rotation;
 					transform.position = position;						
 				}
+				else
+				{
+					// A new drag starts from its own first point, not from where the last one ended.
+					oldMousePos = Vector2.zero;
+				}
 			}
 		}
 	}

@@ -18,6 +18,9 @@ public class DEACTIVE : MonoBehaviour {
 	void OnMouseDown()
 	{
 		
+		// A stopped clip rests at time zero, so a backward run starts from its end.
+		if(!info.animation.isPlaying)
+			info.animation[info.animation.clip.name].time = info.animation[info.animation.clip.name].length;
 		info.animation.Play();
 		
 		// Negative speed plays the clip backwards.

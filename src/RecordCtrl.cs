@@ -71,7 +71,7 @@ public class RecordCtrl : MonoBehaviour {
 	{
 		Debug.Log("Recording Audio");
  		// Looping 10-second buffer: recording past 10 seconds overwrites the oldest audio.
- 		getAudioSource.clip = Microphone.Start(deviceName, true, 10, 176400);
+ 		getAudioSource.clip = Microphone.Start(deviceName, true, 10, 44100);
 	}
 	
 	void stopRecording()

@@ -16,6 +16,9 @@ public class goPro_No : MonoBehaviour {
 	
 	void OnMouseDown()
 	{
+		// A stopped clip rests at time zero, so a backward run starts from its end.
+		if(!goPro_popup.animation.isPlaying)
+			goPro_popup.animation[goPro_popup.animation.clip.name].time = goPro_popup.animation[goPro_popup.animation.clip.name].length;
 		// Plays the popup's default clip, which must be assigned on its Animation.
 		goPro_popup.animation.Play();
 		// Speed -1 runs that clip backward; it is set on the clip's own state.

@@ -38,6 +38,8 @@ public class GameTests {
 		Vector3 p = Orbit().transform.position;
 		Assert.Equal(16, Math.Sqrt(p.x * p.x + p.y * p.y + p.z * p.z), 3);
 		Assert.True(p.x < 0);
+		Play("wait 0.02", "drag 500 100");
+		Assert.Equal(0.5f, Orbit().x, 4);
 	}
 
 	[Fact]
@@ -151,7 +153,7 @@ public class GameTests {
 		Assert.True(Microphone.IsRecording("Microphone"));
 		AudioClip clip = Get("Recorder").audio.clip;
 		Assert.Equal(10, clip.length);
-		Assert.Equal(176400, clip.frequency);
+		Assert.Equal(44100, clip.frequency);
 		Assert.Equal("play_idle", Shown("Play"));
 		Assert.Equal("record_active", Shown("Record"));
 		Play("tap Play");
@@ -194,6 +196,11 @@ public class GameTests {
 		Assert.Equal(-1, state.speed);
 		Play("tap Yes", "tap Close");
 		Assert.Equal(-1, state.speed);
+		foreach (string button in new[] { "No", "Close" }) {
+			Play("tap Yes", "wait 1", "tap " + button, "wait 0.2");
+			Assert.True(Get("Popup").animation.isPlaying);
+			Assert.Equal(0.3f, state.time, 3);
+		}
 	}
 
 	[Fact]

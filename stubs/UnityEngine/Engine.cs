@@ -126,7 +126,7 @@ namespace UnityEngine {
 			Microphone.recording = null;
 		}
 
-		/// <summary>One frame: Start before a script's first Update, then Update, due coroutines, LateUpdate.</summary>
+		/// <summary>One frame: Start before a script's first Update, then Update, due coroutines, animations, LateUpdate.</summary>
 		public static void Step (float deltaTime) {
 			time += deltaTime;
 			List<MonoBehaviour> scripts = new List<MonoBehaviour>();
@@ -142,6 +142,9 @@ namespace UnityEngine {
 			foreach (Routine r in routines.ToArray())
 				if (!r.stopped && r.due <= time + 1e-4)
 					Resume(r);
+			foreach (GameObject o in objects)
+				if (o.animation && o.animation.isPlaying)
+					o.animation.Advance(deltaTime);
 			foreach (MonoBehaviour s in scripts)
 				Call(s, "LateUpdate");
 			Input.keyDown = KeyCode.None;

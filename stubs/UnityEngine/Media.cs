@@ -40,10 +40,14 @@ namespace UnityEngine {
 		}
 	}
 
-	public class AnimationClip : Object { }
+	public class AnimationClip : Object {
+		public float length;
+	}
 
 	public class AnimationState {
 		public string name;
+		public float time;
+		public float length;
 		internal string owner;
 		float rate = 1;
 
@@ -61,7 +65,7 @@ namespace UnityEngine {
 		public AnimationState this[string stateName] {
 			get {
 				if (!states.ContainsKey(stateName))
-					states[stateName] = new AnimationState { name = stateName, owner = name };
+					states[stateName] = new AnimationState { name = stateName, length = clip.length, owner = name };
 				return states[stateName];
 			}
 		}
@@ -69,6 +73,17 @@ namespace UnityEngine {
 		public void Play () {
 			isPlaying = true;
 			Engine.Show(name + " plays animation " + clip.name);
+		}
+
+		/// <summary>Moves the clip's time by its speed; past either end it stops and rests at time zero.</summary>
+		internal void Advance (float deltaTime) {
+			AnimationState state = this[clip.name];
+			state.time += state.speed * deltaTime;
+			if (state.time >= 0 && state.time <= state.length)
+				return;
+			isPlaying = false;
+			state.time = 0;
+			Engine.Show(name + " animation " + clip.name + " ends");
 		}
 	}
 
