@@ -142,9 +142,11 @@ namespace UnityEngine {
 			foreach (Routine r in routines.ToArray())
 				if (!r.stopped && r.due <= time + 1e-4)
 					Resume(r);
-			foreach (GameObject o in objects)
-				if (o.animation && o.animation.isPlaying)
-					o.animation.Advance(deltaTime);
+			foreach (GameObject o in objects) {
+				Animation a = o.animation;
+				if (a && a.isPlaying)
+					a.Advance(deltaTime);
+			}
 			foreach (MonoBehaviour s in scripts)
 				Call(s, "LateUpdate");
 			Input.keyDown = KeyCode.None;
